@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Marker attribute only: the Type argument is accepted and not stored.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute
+{
+    public MonoPInvokeCallbackAttribute(Type type)
+    {
+    }
+}

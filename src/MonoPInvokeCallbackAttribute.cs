@@ -1,5 +1,7 @@
 using System;
 
+namespace AOT;
+
 /// <summary>
 /// Marker attribute only: the Type argument is accepted and not stored.
 /// </summary>

@@ -7,10 +7,10 @@ using Xunit;
 
 public class BallTests
 {
-    static readonly string[] Tags = { "SariZemin", "KirmiziZemin", "MaviZemin", "YesilZemin" };
+    internal static readonly string[] Tags = { "SariZemin", "KirmiziZemin", "MaviZemin", "YesilZemin" };
 
     /// <summary>Lands on the shown colour's platform: a bounce, and the next colour differs.</summary>
-    static void Bounce(ball level, GameObject[] colours)
+    internal static void Bounce(MonoBehaviour level, GameObject[] colours)
     {
         var left = System.Array.Find(colours, o => o.activeSelf);
         Program.Play(level, Tags[System.Array.IndexOf(colours, left)]);
@@ -108,11 +108,10 @@ public class LevelRuleTests
         var level = (ballonbiryirmi)Program.Wire("ballonbiryirmi", 1);
         Host.Frame();
         Assert.True(level.mavirenk.activeSelf);
-        var tags = new[] { "SariZemin", "KirmiziZemin", "MaviZemin" };
-        var colours = new[] { level.sarirenk, level.kirmizirenk, level.mavirenk };
+        var colours = new[] { level.sarirenk, level.kirmizirenk, level.mavirenk, level.yesilrenk };
         for (var i = 0; i < 200; i++)
         {
-            Program.Play(level, tags[System.Array.FindIndex(colours, o => o.activeSelf)]);
+            BallTests.Bounce(level, colours);
             Assert.False(level.yesilrenk.activeSelf);
         }
 

@@ -74,9 +74,8 @@ namespace UnityEngine
             }
             foreach (var coroutine in resuming)
             {
-                if (coroutine.owner.gameObject.destroyed)
-                    Coroutines.Remove(coroutine);
-                else if (!(coroutine.routine.Current is WaitForSeconds wait && Time < wait.until) && !coroutine.routine.MoveNext())
+                var waiting = coroutine.routine.Current is WaitForSeconds wait && Time < wait.until;
+                if (coroutine.owner.gameObject.destroyed || !waiting && !coroutine.routine.MoveNext())
                     Coroutines.Remove(coroutine);
             }
             Time += FrameLength;
